@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using Xunit;
 
@@ -13,7 +12,7 @@ public class ModuleTests
     }
 
     [Fact]
-    public void CoinPricesAsWritten()
+    public void CoinPrices()
     {
         Assert.Equal("40000Coins", Module.getCoinPriceStr(2));
         Assert.Equal("", Module.getCoinPriceStr(6));
@@ -22,7 +21,7 @@ public class ModuleTests
     }
 
     [Fact]
-    public void ReportsReachTheSdk()
+    public void ReportsReachSdk()
     {
         AndroidJavaObject.Calls.Clear();
         Module.isAdShowWin();
@@ -32,7 +31,7 @@ public class ModuleTests
     }
 
     [Fact]
-    public void RewardLoadedOnlyWhenTheSdkSaysSoOnAndroid()
+    public void RewardLoaded()
     {
         AndroidJavaObject.Answers[SDK + "isIncentivizedAvailable(revive)"] = true;
         Assert.True(Module.isRewardLoaded("revive"));
@@ -45,6 +44,15 @@ public class ModuleTests
     [Fact]
     public void ThrowNullThrows()
     {
-        Assert.Throws<NullReferenceException>(Module.ThrowNull);
+        Assert.Throws<System.NullReferenceException>(Module.ThrowNull);
+    }
+
+    [Fact]
+    public void ReviveOnlyForRevive()
+    {
+        Module.isAdShow("coins");
+        Assert.False(UI.Instance.revived);
+        Module.isAdShow("revive");
+        Assert.True(UI.Instance.revived);
     }
 }

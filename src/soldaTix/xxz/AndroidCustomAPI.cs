@@ -105,6 +105,7 @@ public class AndroidCustomAPI : MonoBehaviour
     void Awake()
     {
         gameObject.name = GetType().ToString();
+        instance = this;
         DontDestroyOnLoad(this);
     }
 
